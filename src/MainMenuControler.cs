@@ -324,6 +324,7 @@ public void skill_powers()
 
             break;
         case 1:
+        {
             float text1 = PlayerPrefs.GetFloat("fill_skill1");
             skill_fill_image.fillAmount = text1;
             if (skill_fill_image.fillAmount == 1)
@@ -351,7 +352,9 @@ public void skill_powers()
             }
 
             break;
+        }
         case 2:
+        {
             float text2 = PlayerPrefs.GetFloat("fill_skill2");
             skill_fill_image.fillAmount = text2;
             if (skill_fill_image.fillAmount == 1)
@@ -379,7 +382,9 @@ public void skill_powers()
             }
 
             break;
+        }
         case 3:
+        {
             float text3 = PlayerPrefs.GetFloat("fill_skill3");
             skill_fill_image.fillAmount = text3;
             if (skill_fill_image.fillAmount == 1)
@@ -407,7 +412,9 @@ public void skill_powers()
             }
 
             break;
+        }
         case 4:
+        {
             float text4 = PlayerPrefs.GetFloat("fill_skill4");
             skill_fill_image.fillAmount = text4;
             if (skill_fill_image.fillAmount == 1)
@@ -435,7 +442,9 @@ public void skill_powers()
             }
 
             break;
+        }
         case 5:
+        {
             float text5 = PlayerPrefs.GetFloat("fill_skill5");
             skill_fill_image.fillAmount = text5;
             if (skill_fill_image.fillAmount == 1)
@@ -463,7 +472,9 @@ public void skill_powers()
             }
 
             break;
+        }
         case 6:
+        {
             float text6 = PlayerPrefs.GetFloat("fill_skill6");
             skill_fill_image.fillAmount = text6;
             if (skill_fill_image.fillAmount == 1)
@@ -491,7 +502,9 @@ public void skill_powers()
             }
 
             break;
+        }
         case 7:
+        {
             float text7 = PlayerPrefs.GetFloat("fill_skill7");
             skill_fill_image.fillAmount = text7;
             if (skill_fill_image.fillAmount == 1)
@@ -519,6 +532,7 @@ public void skill_powers()
             }
 
             break;
+        }
         case 8:
             float text8 = PlayerPrefs.GetFloat("fill_skill8");
             skill_fill_image.fillAmount = text8;
@@ -1149,6 +1163,7 @@ public void storeBack()
     player_gym_teams_upgrade.gameObject.SetActive(false);
     Select_Opponent_Team.gameObject.SetActive(false);
     Play_challenges_Dialog.gameObject.SetActive(false);
+    Play_Training_Dialog.gameObject.SetActive(false);
         Setting_dialog.gameObject.SetActive(false);
 
 }
@@ -1170,13 +1185,17 @@ public void League_Match()
 
 }
 /// <summary>
-/// Only the no-team prompt is handled here; with a team saved this method does nothing.
+/// As in League_Match, no saved "Team" shows the "choose a team" prompt; else the training dialog opens.
 /// </summary>
 public void Training_Mode()
 {
     if (PlayerPrefs.GetString("Team") == string.Empty)
     {
         Not_chose_anyTeam.gameObject.SetActive(true);
+    }
+    else
+    {
+        Play_Training_Dialog.gameObject.SetActive(true);
     }
 
 }
