@@ -16,7 +16,6 @@ public static class MainMenuScene
         GameObject camera = Add("Main Camera", root, true);
         camera.AddComponent<Camera>();
         camera.AddComponent<AudioSource>();
-        Add("itwana", root, true).AddComponent<itwana>();
         menu.audio = new AudioClip { name = "click" };
         menu.cash_text = Add("cash_text", root, true).AddComponent<Text>();
         menu.Team_flag = Add("Team_flag", root, true);

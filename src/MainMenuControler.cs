@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 public class MainMenuControler : MonoBehaviour
 {
-    itwana anim;
+    iTween anim;
     public AudioSettings audio_controle;
     public AudioClip audio;
     public GameObject Exit;
@@ -56,7 +56,7 @@ void Start()
         TeamFlag();
         // This keeps the screen on while the menu is open.
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
-        anim = FindObjectOfType<itwana>();
+        anim = FindObjectOfType<iTween>();
         // The "sound" key is inverted against its name. 0, the default on a first run, means sound
         // on (volume 1), and 1 means muted. The "On" child is shown only while muted, so it acts
         // as the button that turns sound back on. Volum_Off and Volum_Onn keep the same mapping.

@@ -1,9 +1,9 @@
 // Small replacement for iTween, the third-party Unity tween library, with the two members the menu
-// calls. No frames run here, so a punch is reported and the scale is left as a finished punch leaves it.
+// calls, and a MonoBehaviour as iTween is. No frames run here, so a punch is reported and the scale is left as a finished punch leaves it.
 using System.Collections;
 using UnityEngine;
 
-public class iTween
+public class iTween : MonoBehaviour
 {
     public static Hashtable Hash(params object[] args)
     {
