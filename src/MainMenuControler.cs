@@ -287,8 +287,8 @@ public void skill_powers()
         case 0:
             // The bar is synced from storage first, so the full check below sees the saved value
             // and not whatever was shown last.
-            float textt = PlayerPrefs.GetFloat("fill_skill");
-                 skill_fill_image.fillAmount = textt;
+            float fill = PlayerPrefs.GetFloat("fill_skill");
+                 skill_fill_image.fillAmount = fill;
             // Unity clamps Image.fillAmount to the range 0 to 1, so the bar stops growing at 1.
             // This early return fires only when the clamped value compares equal to 1, and then no
             // cash is taken.
@@ -300,15 +300,15 @@ public void skill_powers()
             // so a purchase cannot push "cash" below 0 here.
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text = PlayerPrefs.GetInt("cash");
+                int cash = PlayerPrefs.GetInt("cash");
                
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text -= 70;
-                PlayerPrefs.SetInt("cash", text);
+                cash -= 70;
+                PlayerPrefs.SetInt("cash", cash);
                 // The stored value gets the unclamped sum, so it can go past 1 even though the bar
                 // shows at most 1.
-                textt = textt + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill", textt);
+                fill = fill + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill", fill);
                 
             }
             else
@@ -325,21 +325,21 @@ public void skill_powers()
             break;
         case 1:
         {
-            float text1 = PlayerPrefs.GetFloat("fill_skill1");
-            skill_fill_image.fillAmount = text1;
+            float fill1 = PlayerPrefs.GetFloat("fill_skill1");
+            skill_fill_image.fillAmount = fill1;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int texts = PlayerPrefs.GetInt("cash");
+                int cash1 = PlayerPrefs.GetInt("cash");
                
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                texts -= 70;
-                PlayerPrefs.SetInt("cash", texts);
-                text1 = text1 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill1", text1);
+                cash1 -= 70;
+                PlayerPrefs.SetInt("cash", cash1);
+                fill1 = fill1 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill1", fill1);
 
             }
             else
@@ -355,21 +355,21 @@ public void skill_powers()
         }
         case 2:
         {
-            float text2 = PlayerPrefs.GetFloat("fill_skill2");
-            skill_fill_image.fillAmount = text2;
+            float fill2 = PlayerPrefs.GetFloat("fill_skill2");
+            skill_fill_image.fillAmount = fill2;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text1 = PlayerPrefs.GetInt("cash");
+                int cash2 = PlayerPrefs.GetInt("cash");
                
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text1 -= 70;
-                PlayerPrefs.SetInt("cash", text1);
-                text2 = text2 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill2", text2);
+                cash2 -= 70;
+                PlayerPrefs.SetInt("cash", cash2);
+                fill2 = fill2 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill2", fill2);
 
             }
             else
@@ -385,21 +385,21 @@ public void skill_powers()
         }
         case 3:
         {
-            float text3 = PlayerPrefs.GetFloat("fill_skill3");
-            skill_fill_image.fillAmount = text3;
+            float fill3 = PlayerPrefs.GetFloat("fill_skill3");
+            skill_fill_image.fillAmount = fill3;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text2 = PlayerPrefs.GetInt("cash");
+                int cash3 = PlayerPrefs.GetInt("cash");
                
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text2 -= 70;
-                PlayerPrefs.SetInt("cash", text2);
-                text3 = text3 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill3", text3);
+                cash3 -= 70;
+                PlayerPrefs.SetInt("cash", cash3);
+                fill3 = fill3 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill3", fill3);
 
             }
             else
@@ -415,21 +415,21 @@ public void skill_powers()
         }
         case 4:
         {
-            float text4 = PlayerPrefs.GetFloat("fill_skill4");
-            skill_fill_image.fillAmount = text4;
+            float fill4 = PlayerPrefs.GetFloat("fill_skill4");
+            skill_fill_image.fillAmount = fill4;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text3 = PlayerPrefs.GetInt("cash");
+                int cash4 = PlayerPrefs.GetInt("cash");
                 
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text3 -= 70;
-                PlayerPrefs.SetInt("cash", text3);
-                text4 = text4 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill4", text4);
+                cash4 -= 70;
+                PlayerPrefs.SetInt("cash", cash4);
+                fill4 = fill4 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill4", fill4);
 
             }
             else
@@ -445,21 +445,21 @@ public void skill_powers()
         }
         case 5:
         {
-            float text5 = PlayerPrefs.GetFloat("fill_skill5");
-            skill_fill_image.fillAmount = text5;
+            float fill5 = PlayerPrefs.GetFloat("fill_skill5");
+            skill_fill_image.fillAmount = fill5;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text4 = PlayerPrefs.GetInt("cash");
+                int cash5 = PlayerPrefs.GetInt("cash");
                 
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text4 -= 70;
-                PlayerPrefs.SetInt("cash", text4);
-                text5 = text5 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill5", text5);
+                cash5 -= 70;
+                PlayerPrefs.SetInt("cash", cash5);
+                fill5 = fill5 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill5", fill5);
 
             }
             else
@@ -475,21 +475,21 @@ public void skill_powers()
         }
         case 6:
         {
-            float text6 = PlayerPrefs.GetFloat("fill_skill6");
-            skill_fill_image.fillAmount = text6;
+            float fill6 = PlayerPrefs.GetFloat("fill_skill6");
+            skill_fill_image.fillAmount = fill6;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text5 = PlayerPrefs.GetInt("cash");
+                int cash6 = PlayerPrefs.GetInt("cash");
                 
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text5 -= 70;
-                PlayerPrefs.SetInt("cash", text5);
-                text6 = text6 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill6", text6);
+                cash6 -= 70;
+                PlayerPrefs.SetInt("cash", cash6);
+                fill6 = fill6 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill6", fill6);
 
             }
             else
@@ -505,21 +505,21 @@ public void skill_powers()
         }
         case 7:
         {
-            float text7 = PlayerPrefs.GetFloat("fill_skill7");
-            skill_fill_image.fillAmount = text7;
+            float fill7 = PlayerPrefs.GetFloat("fill_skill7");
+            skill_fill_image.fillAmount = fill7;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text6 = PlayerPrefs.GetInt("cash");
+                int cash7 = PlayerPrefs.GetInt("cash");
               
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text6 -= 70;
-                PlayerPrefs.SetInt("cash", text6);
-                text7 = text7 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill7", text7);
+                cash7 -= 70;
+                PlayerPrefs.SetInt("cash", cash7);
+                fill7 = fill7 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill7", fill7);
 
             }
             else
@@ -534,21 +534,21 @@ public void skill_powers()
             break;
         }
         case 8:
-            float text8 = PlayerPrefs.GetFloat("fill_skill8");
-            skill_fill_image.fillAmount = text8;
+            float fill8 = PlayerPrefs.GetFloat("fill_skill8");
+            skill_fill_image.fillAmount = fill8;
             if (skill_fill_image.fillAmount == 1)
             {
                 return;
             }
             if (PlayerPrefs.GetInt("cash") >= 70)
             {
-                int text7 = PlayerPrefs.GetInt("cash");
+                int cash8 = PlayerPrefs.GetInt("cash");
                 
                     skill_fill_image.fillAmount = skill_fill_image.fillAmount + 0.2f;
-                text7 -= 70;
-                PlayerPrefs.SetInt("cash", text7);
-                text8 = text8 + 0.2f;
-                PlayerPrefs.SetFloat("fill_skill8", text8);
+                cash8 -= 70;
+                PlayerPrefs.SetInt("cash", cash8);
+                fill8 = fill8 + 0.2f;
+                PlayerPrefs.SetFloat("fill_skill8", fill8);
 
             }
             else
@@ -573,21 +573,21 @@ public void skill_powers()
         switch (teamcount)
         {
             case 0:
-                float text = PlayerPrefs.GetFloat("speed_fill");
-                   speed_fill_image.fillAmount = text;
+                float fill = PlayerPrefs.GetFloat("speed_fill");
+                   speed_fill_image.fillAmount = fill;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text1 = PlayerPrefs.GetInt("cash");
+                    int cash = PlayerPrefs.GetInt("cash");
                 
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text1 -= 100;
-                    PlayerPrefs.SetInt("cash", text1);
-                    text = text + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill", text);
+                    cash -= 100;
+                    PlayerPrefs.SetInt("cash", cash);
+                    fill = fill + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill", fill);
 
                 }
                 else
@@ -601,21 +601,21 @@ public void skill_powers()
 
                 break;
             case 1:
-                float text2 = PlayerPrefs.GetFloat("speed_fill1");
-                speed_fill_image.fillAmount = text2;
+                float fill1 = PlayerPrefs.GetFloat("speed_fill1");
+                speed_fill_image.fillAmount = fill1;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text10 = PlayerPrefs.GetInt("cash");
+                    int cash1 = PlayerPrefs.GetInt("cash");
                 
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text10 -= 100;
-                    PlayerPrefs.SetInt("cash", text10);
-                    text2 = text2 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill1", text2);
+                    cash1 -= 100;
+                    PlayerPrefs.SetInt("cash", cash1);
+                    fill1 = fill1 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill1", fill1);
 
                 }
                 else
@@ -629,21 +629,21 @@ public void skill_powers()
 
                 break;
             case 2:
-                float text3 = PlayerPrefs.GetFloat("speed_fill2");
-                speed_fill_image.fillAmount = text3;
+                float fill2 = PlayerPrefs.GetFloat("speed_fill2");
+                speed_fill_image.fillAmount = fill2;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text11 = PlayerPrefs.GetInt("cash");
+                    int cash2 = PlayerPrefs.GetInt("cash");
                 
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text11 -= 100;
-                    PlayerPrefs.SetInt("cash", text11);
-                    text3 = text3 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill2", text3);
+                    cash2 -= 100;
+                    PlayerPrefs.SetInt("cash", cash2);
+                    fill2 = fill2 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill2", fill2);
 
                 }
                 else
@@ -657,21 +657,21 @@ public void skill_powers()
 
                 break;
             case 3:
-                float text4 = PlayerPrefs.GetFloat("speed_fill3");
-                speed_fill_image.fillAmount = text4;
+                float fill3 = PlayerPrefs.GetFloat("speed_fill3");
+                speed_fill_image.fillAmount = fill3;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text12 = PlayerPrefs.GetInt("cash");
+                    int cash3 = PlayerPrefs.GetInt("cash");
                     
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text12 -= 100;
-                    PlayerPrefs.SetInt("cash", text12);
-                    text4 = text4 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill3", text4);
+                    cash3 -= 100;
+                    PlayerPrefs.SetInt("cash", cash3);
+                    fill3 = fill3 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill3", fill3);
 
                 }
                 else
@@ -685,21 +685,21 @@ public void skill_powers()
 
                 break;
             case 4:
-                float text5 = PlayerPrefs.GetFloat("speed_fill4");
-                speed_fill_image.fillAmount = text5;
+                float fill4 = PlayerPrefs.GetFloat("speed_fill4");
+                speed_fill_image.fillAmount = fill4;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text13 = PlayerPrefs.GetInt("cash");
+                    int cash4 = PlayerPrefs.GetInt("cash");
                     
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text13 -= 100;
-                    PlayerPrefs.SetInt("cash", text13);
-                    text5 = text5 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill4", text5);
+                    cash4 -= 100;
+                    PlayerPrefs.SetInt("cash", cash4);
+                    fill4 = fill4 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill4", fill4);
 
                 }
                 else
@@ -713,21 +713,21 @@ public void skill_powers()
 
                 break;
             case 5:
-                float text6 = PlayerPrefs.GetFloat("speed_fill5");
-                speed_fill_image.fillAmount = text6;
+                float fill5 = PlayerPrefs.GetFloat("speed_fill5");
+                speed_fill_image.fillAmount = fill5;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text14 = PlayerPrefs.GetInt("cash");
+                    int cash5 = PlayerPrefs.GetInt("cash");
                     
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text14 -= 100;
-                    PlayerPrefs.SetInt("cash", text14);
-                    text6 = text6 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill5", text6);
+                    cash5 -= 100;
+                    PlayerPrefs.SetInt("cash", cash5);
+                    fill5 = fill5 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill5", fill5);
 
                 }
                 else
@@ -741,21 +741,21 @@ public void skill_powers()
 
                 break;
             case 6:
-                float text7 = PlayerPrefs.GetFloat("speed_fill6");
-                speed_fill_image.fillAmount = text7;
+                float fill6 = PlayerPrefs.GetFloat("speed_fill6");
+                speed_fill_image.fillAmount = fill6;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text15 = PlayerPrefs.GetInt("cash");
+                    int cash6 = PlayerPrefs.GetInt("cash");
                
                 speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text15 -= 100;
-                    PlayerPrefs.SetInt("cash", text15);
-                    text7 = text7 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill6", text7);
+                    cash6 -= 100;
+                    PlayerPrefs.SetInt("cash", cash6);
+                    fill6 = fill6 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill6", fill6);
 
                 }
                 else
@@ -769,21 +769,21 @@ public void skill_powers()
 
                 break;
             case 7:
-                float text8 = PlayerPrefs.GetFloat("speed_fill7");
-                speed_fill_image.fillAmount = text8;
+                float fill7 = PlayerPrefs.GetFloat("speed_fill7");
+                speed_fill_image.fillAmount = fill7;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text16 = PlayerPrefs.GetInt("cash");
+                    int cash7 = PlayerPrefs.GetInt("cash");
                 
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text16 -= 100;
-                    PlayerPrefs.SetInt("cash", text16);
-                    text8 = text8 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill7", text8);
+                    cash7 -= 100;
+                    PlayerPrefs.SetInt("cash", cash7);
+                    fill7 = fill7 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill7", fill7);
 
                 }
                 else
@@ -797,21 +797,21 @@ public void skill_powers()
 
                 break;
             case 8:
-                float text9 = PlayerPrefs.GetFloat("speed_fill8");
-                speed_fill_image.fillAmount = text9;
+                float fill8 = PlayerPrefs.GetFloat("speed_fill8");
+                speed_fill_image.fillAmount = fill8;
                 if (speed_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 100)
                 {
-                    int text17 = PlayerPrefs.GetInt("cash");
+                    int cash8 = PlayerPrefs.GetInt("cash");
                
                         speed_fill_image.fillAmount = speed_fill_image.fillAmount + 0.2f;
-                    text17 -= 100;
-                    PlayerPrefs.SetInt("cash", text17);
-                    text9 = text9 + 0.2f;
-                    PlayerPrefs.SetFloat("speed_fill8", text9);
+                    cash8 -= 100;
+                    PlayerPrefs.SetInt("cash", cash8);
+                    fill8 = fill8 + 0.2f;
+                    PlayerPrefs.SetFloat("speed_fill8", fill8);
 
                 }
                 else
@@ -836,21 +836,21 @@ public void attack_power()
         switch (teamcount)
         {
             case 0:
-                float text = PlayerPrefs.GetFloat("attack_fill");
-                attack_fill_image.fillAmount = text;
+                float fill = PlayerPrefs.GetFloat("attack_fill");
+                attack_fill_image.fillAmount = fill;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text1 = PlayerPrefs.GetInt("cash");
+                    int cash = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text1 -= 40;
-                    PlayerPrefs.SetInt("cash", text1);
-                    text = text + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill", text);
+                    cash -= 40;
+                    PlayerPrefs.SetInt("cash", cash);
+                    fill = fill + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill", fill);
 
                 }
                 else
@@ -864,21 +864,21 @@ public void attack_power()
 
                 break;
             case 1:
-                float text2 = PlayerPrefs.GetFloat("attack_fill1");
-                attack_fill_image.fillAmount = text2;
+                float fill1 = PlayerPrefs.GetFloat("attack_fill1");
+                attack_fill_image.fillAmount = fill1;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text10 = PlayerPrefs.GetInt("cash");
+                    int cash1 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text10 -= 40;
-                    PlayerPrefs.SetInt("cash", text10);
-                    text2 = text2 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill1", text2);
+                    cash1 -= 40;
+                    PlayerPrefs.SetInt("cash", cash1);
+                    fill1 = fill1 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill1", fill1);
 
                 }
                 else
@@ -892,21 +892,21 @@ public void attack_power()
 
                 break;
             case 2:
-                float text3 = PlayerPrefs.GetFloat("attack_fill2");
-                attack_fill_image.fillAmount = text3;
+                float fill2 = PlayerPrefs.GetFloat("attack_fill2");
+                attack_fill_image.fillAmount = fill2;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text11 = PlayerPrefs.GetInt("cash");
+                    int cash2 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text11 -= 40;
-                    PlayerPrefs.SetInt("cash", text11);
-                    text3 = text3 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill2", text3);
+                    cash2 -= 40;
+                    PlayerPrefs.SetInt("cash", cash2);
+                    fill2 = fill2 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill2", fill2);
 
                 }
                 else
@@ -920,21 +920,21 @@ public void attack_power()
 
                 break;
             case 3:
-                float text4 = PlayerPrefs.GetFloat("attack_fill3");
-                attack_fill_image.fillAmount = text4;
+                float fill3 = PlayerPrefs.GetFloat("attack_fill3");
+                attack_fill_image.fillAmount = fill3;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text12 = PlayerPrefs.GetInt("cash");
+                    int cash3 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text12 -= 40;
-                    PlayerPrefs.SetInt("cash", text12);
-                    text4 = text4 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill3", text4);
+                    cash3 -= 40;
+                    PlayerPrefs.SetInt("cash", cash3);
+                    fill3 = fill3 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill3", fill3);
 
                 }
                 else
@@ -948,21 +948,21 @@ public void attack_power()
 
                 break;
             case 4:
-                float text5 = PlayerPrefs.GetFloat("attack_fill4");
-                attack_fill_image.fillAmount = text5;
+                float fill4 = PlayerPrefs.GetFloat("attack_fill4");
+                attack_fill_image.fillAmount = fill4;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text13 = PlayerPrefs.GetInt("cash");
+                    int cash4 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text13 -= 40;
-                    PlayerPrefs.SetInt("cash", text13);
-                    text5 = text5 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill4", text5);
+                    cash4 -= 40;
+                    PlayerPrefs.SetInt("cash", cash4);
+                    fill4 = fill4 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill4", fill4);
 
                 }
                 else
@@ -976,21 +976,21 @@ public void attack_power()
 
                 break;
             case 5:
-                float text6 = PlayerPrefs.GetFloat("attack_fill5");
-                attack_fill_image.fillAmount = text6;
+                float fill5 = PlayerPrefs.GetFloat("attack_fill5");
+                attack_fill_image.fillAmount = fill5;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text14 = PlayerPrefs.GetInt("cash");
+                    int cash5 = PlayerPrefs.GetInt("cash");
                
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text14 -= 40;
-                    PlayerPrefs.SetInt("cash", text14);
-                    text6 = text6 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill5", text6);
+                    cash5 -= 40;
+                    PlayerPrefs.SetInt("cash", cash5);
+                    fill5 = fill5 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill5", fill5);
 
                 }
                 else
@@ -1004,21 +1004,21 @@ public void attack_power()
 
                 break;
             case 6:
-                float text7 = PlayerPrefs.GetFloat("attack_fill6");
-                attack_fill_image.fillAmount = text7;
+                float fill6 = PlayerPrefs.GetFloat("attack_fill6");
+                attack_fill_image.fillAmount = fill6;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text15 = PlayerPrefs.GetInt("cash");
+                    int cash6 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text15 -= 40;
-                    PlayerPrefs.SetInt("cash", text15);
-                    text7 = text7 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill6", text7);
+                    cash6 -= 40;
+                    PlayerPrefs.SetInt("cash", cash6);
+                    fill6 = fill6 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill6", fill6);
 
                 }
                 else
@@ -1032,21 +1032,21 @@ public void attack_power()
 
                 break;
             case 7:
-                float text8 = PlayerPrefs.GetFloat("attack_fill7");
-                attack_fill_image.fillAmount = text8;
+                float fill7 = PlayerPrefs.GetFloat("attack_fill7");
+                attack_fill_image.fillAmount = fill7;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text16 = PlayerPrefs.GetInt("cash");
+                    int cash7 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text16 -= 40;
-                    PlayerPrefs.SetInt("cash", text16);
-                    text8 = text8 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill7", text8);
+                    cash7 -= 40;
+                    PlayerPrefs.SetInt("cash", cash7);
+                    fill7 = fill7 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill7", fill7);
 
                 }
                 else
@@ -1060,21 +1060,21 @@ public void attack_power()
 
                 break;
             case 8:
-                float text9 = PlayerPrefs.GetFloat("attack_fill8");
-                attack_fill_image.fillAmount = text9;
+                float fill8 = PlayerPrefs.GetFloat("attack_fill8");
+                attack_fill_image.fillAmount = fill8;
                 if (attack_fill_image.fillAmount == 1)
                 {
                     return;
                 }
                 if (PlayerPrefs.GetInt("cash") >= 40)
                 {
-                    int text17 = PlayerPrefs.GetInt("cash");
+                    int cash8 = PlayerPrefs.GetInt("cash");
                 
                         attack_fill_image.fillAmount = attack_fill_image.fillAmount + 0.2f;
-                    text17 -= 40;
-                    PlayerPrefs.SetInt("cash", text17);
-                    text9 = text9 + 0.2f;
-                    PlayerPrefs.SetFloat("attack_fill8", text9);
+                    cash8 -= 40;
+                    PlayerPrefs.SetInt("cash", cash8);
+                    fill8 = fill8 + 0.2f;
+                    PlayerPrefs.SetFloat("attack_fill8", fill8);
 
                 }
                 else
