@@ -315,9 +315,7 @@ public void skill_powers()
             {
                 // On failure the popup's first child gets a punch-scale bounce, and the upgrade
                 // panel is hidden until Not_enoughcash brings it back.
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -344,9 +342,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -374,9 +370,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -404,9 +398,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -434,9 +426,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -464,9 +454,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -494,9 +482,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -524,9 +510,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -553,9 +537,7 @@ public void skill_powers()
             }
             else
             {
-                GameObject extendo;
-                extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                 Not_enough_Cash.gameObject.SetActive(true);
                 player_gym_teams_upgrade.gameObject.SetActive(false);
             }
@@ -592,9 +574,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -620,9 +600,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -648,9 +626,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -676,9 +652,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -704,9 +678,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -732,9 +704,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -760,9 +730,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -788,9 +756,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -816,9 +782,7 @@ public void skill_powers()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -855,9 +819,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -883,9 +845,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -911,9 +871,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -939,9 +897,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -967,9 +923,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -995,9 +949,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -1023,9 +975,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -1051,9 +1001,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -1079,9 +1027,7 @@ public void attack_power()
                 }
                 else
                 {
-                    GameObject extendo;
-                    extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-                    iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+                    iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
                     Not_enough_Cash.gameObject.SetActive(true);
                     player_gym_teams_upgrade.gameObject.SetActive(false);
                 }
@@ -1345,9 +1291,7 @@ public void Unlock_Continent(string name)
     {
         // Unlike the stat upgrades, a failed unlock does not hide any panel; it only shows the
         // popup.
-        GameObject extendo;
-        extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-        iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+        iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
         Not_enough_Cash.gameObject.SetActive(true);
     }
         if (name == "Europe" && cash >= 5000)
@@ -1359,9 +1303,7 @@ public void Unlock_Continent(string name)
         }
         else if (name == "Europe")
         {
-            GameObject extendo;
-            extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-            iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+            iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
             Not_enough_Cash.gameObject.SetActive(true);
         }
         if (name == "Russia" && cash >= 6000)
@@ -1373,9 +1315,7 @@ public void Unlock_Continent(string name)
         }
         else if (name == "Russia")
         {
-            GameObject extendo;
-            extendo = Not_enough_Cash.transform.GetChild(0).gameObject;
-            iTween.PunchScale(extendo, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
+            iTween.PunchScale(Not_enough_Cash.transform.GetChild(0).gameObject, iTween.Hash("x", 1.5, "y", 1.5, "time", 0.3f, "delay", 0.2f));
             Not_enough_Cash.gameObject.SetActive(true);
         }
 
