@@ -21,7 +21,7 @@ public class MainMenuControler : MonoBehaviour
     public GameObject player_gym_teams_titles;
     public static int teamcount;
     public string flagname;
-    bool uppgrade;
+    bool upgrade;
     public GameObject Team_flag;
     public Image skill_fill_image;
     public Image speed_fill_image;
@@ -1038,19 +1038,19 @@ public void attack_power()
     }
 /// <summary>
 /// The "upgrade" flag is set whether or not the purchase happened, and from then on Start stops
-/// reseeding the starting stats. uppgrade is only written here, in speed() and in attack().
+/// reseeding the starting stats. upgrade is only written here, in speed() and in attack().
 /// </summary>
 public void skill()
 {
     skill_powers();
-        uppgrade = true;
+        upgrade = true;
         PlayerPrefs.SetString("upgrade", "true");
     
 }
 public void speed()
 {
     speed_pwer();
-         uppgrade = true;
+         upgrade = true;
         PlayerPrefs.SetString("upgrade", "true");
      
 
@@ -1058,7 +1058,7 @@ public void speed()
 public void attack()
 {
     attack_power();
-         uppgrade = true;
+         upgrade = true;
         PlayerPrefs.SetString("upgrade", "true");
        
 
